@@ -6,6 +6,30 @@ namespace VELVIRA
 {
     public partial class Form1 : Form
     {
+        // The radio holds this many channels, one grid row and one priority channel entry each.
+        private const int ChannelCount = 16;
+
+        // The 50 standard CTCSS tones in Hz, offered after "none" in both sub-audio lists.
+        private static readonly string[] SubaudioTones = ("67.0 69.3 71.9 74.4 77.0 79.7 82.5 85.4 88.5 91.5 94.8 97.4 " +
+            "100.0 103.5 107.2 110.9 114.8 118.8 123.0 127.3 131.8 136.5 141.3 146.2 151.4 156.7 159.8 162.2 " +
+            "165.5 167.9 171.3 173.8 177.3 179.9 183.5 186.2 189.9 192.8 196.6 199.5 203.5 206.5 210.7 218.1 " +
+            "225.7 229.1 233.6 241.8 250.3 254.1").Split(' ');
+
+        private string selSerialName;
+
+        public Form1()
+        {
+            InitializeComponent();
+            // The first port the system reports is used until another is chosen, and none if
+            // there is no port at all.
+            string[] ports = SerialPort.GetPortNames();
+            selSerialName = ports.Length > 0 ? ports[0] : "";
+            this.toolStripStatusLabel1.Text = "COM Port:" + selSerialName;
+            BindData();
+            BindSubaudio();
+            BindOtherData();
+        }
+
         /// <summary>
         /// Switches the whole form to Chinese by overwriting text in place. Every control is
         /// addressed by fixed index, so the menu, toolbar, combo-box item and column order set up
@@ -266,6 +290,45 @@ namespace VELVIRA
             for (int irow = 0, rowcount = this.dataGridView1.Rows.Count; irow < rowcount; irow++)
             {
                 this.dataGridView1.Rows[irow].Cells[0].Value = (irow + 1).ToString();
+            }
+        }
+
+        /// <summary>
+        /// Removes what BindSubaudio and BindOtherData add, keeping the first ("none") entry of
+        /// each list, so that a rebind refills the lists rather than appending to them.
+        /// </summary>
+        private void BindDataDel()
+        {
+            foreach (ComboBox list in new[] { cbRxSubaudio, cbTxSubaudio, cbPriorityCH })
+            {
+                while (list.Items.Count > 1)
+                    list.Items.RemoveAt(list.Items.Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// Gives the grid one row for each channel, numbered from 1. Only missing rows are added,
+        /// so a rebind keeps what the user typed.
+        /// </summary>
+        private void BindData()
+        {
+            for (int irow = this.dataGridView1.Rows.Count; irow < ChannelCount; irow++)
+            {
+                this.dataGridView1.Rows.Add((irow + 1).ToString());
+            }
+        }
+
+        private void BindSubaudio()
+        {
+            this.cbRxSubaudio.Items.AddRange(SubaudioTones);
+            this.cbTxSubaudio.Items.AddRange(SubaudioTones);
+        }
+
+        private void BindOtherData()
+        {
+            for (int ich = 1; ich <= ChannelCount; ich++)
+            {
+                this.cbPriorityCH.Items.Add(ich.ToString());
             }
         }
     }
