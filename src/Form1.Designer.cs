@@ -23,6 +23,7 @@ namespace VELVIRA
                 NewMenu("Factory (&M)", "Debug Mode", "Sales Region", "Generate Registration Code"),
                 NewMenu("&Language", "中文 Chinese", "英文 English"),
                 NewMenu("&Help", "About", "Region Registration") });
+            ((ToolStripMenuItem)this.menuStrip1.Items[4]).DropDownItems[0].Click += this.chineseMenuItem_Click;
 
             this.toolStrip1 = new ToolStrip();
             foreach (string caption in new[] { "New", "Open", "Save", "-", "Read", "Write", "-", "Port Select", "-", "About" })

@@ -30,6 +30,14 @@ namespace VELVIRA
             BindOtherData();
         }
 
+        private void chineseMenuItem_Click(object sender, System.EventArgs e)
+        {
+            setChineseText();
+            // Mono does not repaint the grid's header row for a new HeaderText until the window is
+            // resized, so the grid is redrawn here.
+            this.dataGridView1.Invalidate();
+        }
+
         /// <summary>
         /// Switches the whole form to Chinese by overwriting text in place. Every control is
         /// addressed by fixed index, so the menu, toolbar, combo-box item and column order set up
