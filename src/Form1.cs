@@ -59,38 +59,38 @@ namespace VELVIRA
             this.menuStrip1.Items[4].Text = "语言(&L)";
             this.menuStrip1.Items[5].Text = "帮助(&H)";
 
-            ToolStripMenuItem itemc0 = (ToolStripMenuItem)this.menuStrip1.Items[0];
-            itemc0.DropDownItems[0].Text = "新建";
-            itemc0.DropDownItems[1].Text = "打开";
-            itemc0.DropDownItems[2].Text = "保存";
-            itemc0.DropDownItems[3].Text = "另存为...";
+            ToolStripMenuItem fileMenu = (ToolStripMenuItem)this.menuStrip1.Items[0];
+            fileMenu.DropDownItems[0].Text = "新建";
+            fileMenu.DropDownItems[1].Text = "打开";
+            fileMenu.DropDownItems[2].Text = "保存";
+            fileMenu.DropDownItems[3].Text = "另存为...";
             // Index 4 is skipped, which matches a separator or other untitled entry. Keep the gap
             // if items are added.
-            itemc0.DropDownItems[5].Text = "退出";
+            fileMenu.DropDownItems[5].Text = "退出";
 
-            ToolStripMenuItem itemc1 = (ToolStripMenuItem)this.menuStrip1.Items[1];
-            itemc1.DropDownItems[0].Text = "收音机编辑(&R)";
-            itemc1.DropDownItems[1].Text = "电子串号";
-            itemc1.DropDownItems[2].Text = "侧键";
+            ToolStripMenuItem settingsMenu = (ToolStripMenuItem)this.menuStrip1.Items[1];
+            settingsMenu.DropDownItems[0].Text = "收音机编辑(&R)";
+            settingsMenu.DropDownItems[1].Text = "电子串号";
+            settingsMenu.DropDownItems[2].Text = "侧键";
 
-            ToolStripMenuItem itemc2 = (ToolStripMenuItem)this.menuStrip1.Items[2];
-            itemc2.DropDownItems[0].Text = "读频";
-            itemc2.DropDownItems[1].Text = "写频";
+            ToolStripMenuItem programMenu = (ToolStripMenuItem)this.menuStrip1.Items[2];
+            programMenu.DropDownItems[0].Text = "读频";
+            programMenu.DropDownItems[1].Text = "写频";
             // Index 2 is skipped, as in the file menu, for an entry that has no text.
-            itemc2.DropDownItems[3].Text = "端口选择";
+            programMenu.DropDownItems[3].Text = "端口选择";
 
-            ToolStripMenuItem itemc3 = (ToolStripMenuItem)this.menuStrip1.Items[3];
-            itemc3.DropDownItems[0].Text = "调试模式";
-            itemc3.DropDownItems[1].Text = "销售区域";
-            itemc3.DropDownItems[2].Text = "生成注册码";
+            ToolStripMenuItem factoryMenu = (ToolStripMenuItem)this.menuStrip1.Items[3];
+            factoryMenu.DropDownItems[0].Text = "调试模式";
+            factoryMenu.DropDownItems[1].Text = "销售区域";
+            factoryMenu.DropDownItems[2].Text = "生成注册码";
 
-            ToolStripMenuItem itemc4 = (ToolStripMenuItem)this.menuStrip1.Items[4];
-            itemc4.DropDownItems[0].Text = "中文 Chinese";
-            itemc4.DropDownItems[1].Text = "英文 English";
+            ToolStripMenuItem languageMenu = (ToolStripMenuItem)this.menuStrip1.Items[4];
+            languageMenu.DropDownItems[0].Text = "中文 Chinese";
+            languageMenu.DropDownItems[1].Text = "英文 English";
 
-            ToolStripMenuItem itemc5 = (ToolStripMenuItem)this.menuStrip1.Items[5];
-            itemc5.DropDownItems[0].Text = "关于";
-            itemc5.DropDownItems[1].Text = "区域注册";
+            ToolStripMenuItem helpMenu = (ToolStripMenuItem)this.menuStrip1.Items[5];
+            helpMenu.DropDownItems[0].Text = "关于";
+            helpMenu.DropDownItems[1].Text = "区域注册";
 
             // Toolbar indices 3, 6 and 8 are skipped. Those slots have no caption to translate, so
             // only the named buttons shift if the toolbar order changes.
